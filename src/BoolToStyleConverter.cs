@@ -18,7 +18,7 @@ namespace SampleBinding_WPF {
                     return Application.Current.MainWindow.Resources["ExpanderStyleNormal"] as Style;
             }
 
-            return Application.Current.MainWindow.Resources["ExpanderStyleNormal"] as Style; ;
+            return Application.Current.MainWindow.Resources["ExpanderStyleNormal"] as Style;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) {
