@@ -39,12 +39,12 @@ namespace SampleBinding_WPF {
                         childItem.Items.Add(grandChildItem);
 
                         for (int l = 0; l < 5; l++) {
-                            BusinessItem grandChild = new BusinessItem();
-                            grandChild.Name = grandChildItem.Name + "." + l;
-                            grandChild.Level = 4;
-                            grandChild.Visible = Visibility.Visible;
+                            BusinessItem greatGrandChildItem = new BusinessItem();
+                            greatGrandChildItem.Name = grandChildItem.Name + "." + l;
+                            greatGrandChildItem.Level = 4;
+                            greatGrandChildItem.Visible = Visibility.Visible;
 
-                            grandChildItem.Items.Add(grandChild);
+                            grandChildItem.Items.Add(greatGrandChildItem);
                         }
                     }
                     // Adding to Items here reruns the parent's flag check against this child's
